@@ -1,0 +1,61 @@
+using System;
+[Serializable]
+public class firsttimeshot : UnityEngine.MonoBehaviour
+{
+    public int first;
+    public UnityEngine.GUITexture ins;
+    public bool s;
+    public UnityEngine.GameObject pause;
+    public Pause pauses;
+    public firsttimeshot() : base()
+    {
+    }
+    public virtual void Awake()
+    {
+        this.pauses = (Pause)this.pause.GetComponent(typeof(Pause));
+    }
+    public virtual void Start()
+    {
+        // A missing key reads as 0, so the first run shows ins and pauses. The key is set to 1 at
+        // once, so later runs skip it.
+        this.first = UnityEngine.PlayerPrefs.GetInt("firstshot");
+        if (this.first == 0)
+        {
+            this.ins.enabled = true;
+            this.ins.active = false;
+            StartCoroutine(this.pauses.pause());
+        }
+        else
+        {
+            this.ins.enabled = false;
+            this.pauses.unpause();
+        }
+        UnityEngine.PlayerPrefs.SetInt("firstshot", 1);
+    }
+    public virtual void Update()
+    {
+        bool expected = true;
+        bool hit;
+        UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+        for (int i = 0, count = touches.Length; i < count; ++i)
+        {
+            hit = this.ins.HitTest(touches[i].position);
+            if (touches[i].phase == UnityEngine.TouchPhase.Began)
+            {
+                if (hit)
+                {
+                    this.ins.enabled = false;
+                    this.pauses.unpause();
+                }
+            }
+        }
+        // This is not gated on first, so with s set the key is reset every frame on every run.
+        if (this.s == expected)
+        {
+            UnityEngine.PlayerPrefs.SetInt("firstshot", 0);
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,107 @@
+using UnityEngine;
+using System.Collections;
+using System;
+using System.Collections.Generic;
+using UnityScript.Lang;
+
+[Serializable]
+public class newshoot : MonoBehaviour
+{
+    public GUITexture fireButton;
+    public GameObject bulletTex;
+    public bool or;
+    public bool noter;
+    public GameObject parti;
+    public int TheDammage;
+    public GameObject part;
+    public appp partan;
+    public GameObject pan;
+    public anime panime;
+    public Vector3 target;
+    public instatn bulletTexscript;
+    public n partscr;
+
+    public newshoot()
+    {
+        noter = true;
+        TheDammage = 100;
+    }
+
+    /// <summary>
+    /// All four linked objects must carry the named components, or the casts yield null.
+    /// </summary>
+    public virtual new void Awake (){
+        partan= (appp)part.GetComponent(typeof(appp));
+        bulletTexscript= (instatn)bulletTex.GetComponent(typeof(instatn));
+        partscr= (n)parti.GetComponent(typeof(n));
+        panime= (anime)pan.GetComponent(typeof(anime));
+    }
+
+    public virtual void Update (){
+        var haf = true;
+        RaycastHit a;
+
+        a = new RaycastHit();
+
+        var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
+
+        object a2 = null;
+
+        // Setting or from outside fires one shot automatically, and only while not cooling down.
+        // It is cleared so it fires only once.
+        if(or==haf && noter==haf)
+        {
+            target = a.point;
+            partscr.particle();
+            panime.pla();
+            bulletTexscript.jau();
+            StartCoroutine(partan.dink());
+            StartCoroutine(waiter());
+            or = false;
+        }
+
+        Touch ua;
+
+        bool x;
+
+        int y;
+
+        Touch[] z;
+
+        y = 0;
+
+        z = Input.touches;
+
+        for(int an = z.Length; y < an; y++)
+        {
+            x=fireButton.HitTest(z[y].position);
+
+            if(z[y].phase == TouchPhase.Began)
+            {
+                // The noter flag blocks new shots during the one-second cooldown in waiter.
+                if(x && noter==haf)
+                {
+                    partscr.particle();
+                    bulletTexscript.jau();
+                    StartCoroutine(partan.dink());
+                    panime.pla();
+                    fireButton.enabled = false;
+                    ;
+                    StartCoroutine(waiter());
+                }
+                }
+            }
+    }
+
+    /// <summary>
+    /// Sets noter false for 1 second, then back to true. This limits firing to one shot per second.
+    /// </summary>
+    public virtual IEnumerator waiter ()
+    {
+        noter=false;
+        yield return new WaitForSeconds(1);
+        noter=true;
+    }
+
+        public virtual void Main(){}
+}
