@@ -66,13 +66,13 @@ public static int hiScore;
 		
 		}
 	
-	void acti() {
+	public void acti() {
 			increase = 1;
 			s = 5;
 			obfan.changeColor1();
 			}
 			
-	void anti(){
+	public void anti(){
 		increase = 0;
 				
 	}
