@@ -32,7 +32,7 @@ public class Slider : MonoBehaviour
 		
 		// Reads and writes Sensitivity on each GUI pass while settings is shown; the slider keeps
 		// the value between 10 and 60.
-		hSliderValue = PlayerPrefs.GetFloat("Sensitivity");
+		hSliderValue = PlayerPrefs.GetFloat("Sensitivity", hSliderValue);
 		
 		hSliderValue = GUI.HorizontalSlider(new Rect(840,425,800,30), hSliderValue, 10.0f, 60.0f);
 		

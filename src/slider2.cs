@@ -21,7 +21,7 @@ public class slider2 : MonoBehaviour {
 				
 			// The value is reloaded and saved back each GUI pass, so PlayerPrefs always holds the
 			// slider position, kept between 10 and 60.
-			hSliderValue = PlayerPrefs.GetFloat("Sensitivity");
+			hSliderValue = PlayerPrefs.GetFloat("Sensitivity", hSliderValue);
 		 
 			hSliderValue = GUI.HorizontalSlider(new Rect(840, 580, 800, 30), hSliderValue,10.0f, 60.0f);
 			
@@ -30,7 +30,7 @@ public class slider2 : MonoBehaviour {
 		} }
 		
 		void Update() {
-			// 55 is written only to the field; OnGUI reloads from PlayerPrefs before showing it.
+			// Nothing saved yet: OnGUI shows and saves 55.
 			if (PlayerPrefs.GetFloat("Sensitivity") == 0)
 				hSliderValue = 55.0f;
 				

@@ -1,28 +1,23 @@
-using System;
-using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class AdsTests
+public class AdsTests : GameTest
 {
+	[Theory]
+	[InlineData("gun", 3)]
+	public void AScreenShowsOneAdOnEachOfItsStartsInTurn(string screen, int turn)
+	{
+		var ads = Enumerable.Range(1, 2 * turn).Select(start => Regex.Matches(Run("load " + screen, "wait 0.1"), "ad shown").Count);
+		Assert.Equal(Enumerable.Range(1, 2 * turn).Select(start => start % turn == 0 ? 1 : 0), ads);
+	}
+
 	[Fact]
 	public void AScreenWithAdsaShowsOneAdOnEveryThirdStart()
 	{
-		Engine.Reset();
 		Engine.AddScene(5, "endAK", () => new GameObject("adsa").AddComponent<adsa>());
-		var output = new StringWriter();
-		Console.SetOut(output);
-		var ads = new int[6];
-		for (int start = 0; start < 6; start++)
-		{
-			Engine.LoadLevel("endAK");
-			for (int frame = 0; frame < 30; frame++)
-				Engine.Frame(new Touch[0], KeyCode.None);
-			ads[start] = Regex.Matches(output.ToString(), "ad shown").Count;
-		}
-		Assert.Equal(new[] { 0, 0, 1, 1, 1, 2 }, ads);
+		var ads = Enumerable.Range(1, 6).Select(start => Regex.Matches(Run("load endAK", "wait 0.1"), "ad shown").Count);
+		Assert.Equal(new[] { 0, 0, 1, 0, 0, 1 }, ads);
 	}
 }
