@@ -9,6 +9,9 @@ public static class Scenes
 	public static void Register()
 	{
 		Engine.AddScene(0, "gun", Gun);
+		Engine.AddScene(1, "AK", AK);
+		Engine.AddScene(4, "end", End);
+		Engine.AddScene(5, "endAK", EndAK);
 	}
 
 	static GameObject Make(string name, params Type[] components)
@@ -16,8 +19,8 @@ public static class Scenes
 		return Make(name, new Rect(), components);
 	}
 
-	// An object with its components; its GUI element stands at the place given, and its GUI texture
-	// and renderer get blank placeholder art.
+	// An object with its components; its GUI element stands at the place given, and its GUI texture,
+	// renderer and animation get blank placeholder art named after it.
 	static GameObject Make(string name, Rect place, params Type[] components)
 	{
 		var o = new GameObject(name);
@@ -29,22 +32,77 @@ public static class Scenes
 			o.GetComponent<GUITexture>().texture = new Texture("blank");
 		if (o.GetComponent<Renderer>())
 			o.GetComponent<Renderer>().material = new Material("blank");
+		if (o.GetComponent<Animation>())
+			o.GetComponent<Animation>().clip = name;
 		return o;
+	}
+
+	// A button whose script takes the button's own GUI element as its fireButton.
+	static T Button<T>(string name, Rect place, Type element) where T : Component
+	{
+		var o = Make(name, place, element);
+		var script = o.AddComponent<T>();
+		((dynamic)script).fireButton = (dynamic)o.GetComponent(element);
+		return script;
+	}
+
+	static void Camera()
+	{
+		Make("Main Camera", typeof(Camera)).tag = "MainCamera";
+	}
+
+	// The settings button and its overlay, which turns three objects off while it shows, with the
+	// sensitivity slider on it.
+	static GUITexture Settings(GameObject shoot, GameObject scroll, GameObject kazkas, Type slider)
+	{
+		var overlay = Make("settings", new Rect(200, 100, 880, 520), typeof(GUITexture)).GetComponent<GUITexture>();
+		overlay.enabled = false;
+		var settings = Button<settingsgui>("settingsButton", new Rect(967, 587, 333, 100), typeof(GUIText));
+		settings.settings = overlay;
+		settings.shoot = shoot;
+		settings.scroll = scroll;
+		settings.kazkas = kazkas;
+		((dynamic)Make(slider.Name, slider).GetComponent(slider)).settings = overlay;
+		return overlay;
+	}
+
+	// The pause button, with the overlay it shows while the game is paused.
+	static GameObject PauseButton()
+	{
+		var pause = Button<Pause>("pause", new Rect(560, 640, 70, 70), typeof(GUITexture));
+		pause.getIt = Make("paused", new Rect(340, 160, 600, 400), typeof(GUITexture)).GetComponent<GUITexture>();
+		pause.getIt.enabled = false;
+		return pause.gameObject;
+	}
+
+	// The first-run instructions of a mode, which pause the game through the pause button's script.
+	static void Instructions(Type script, GameObject pause)
+	{
+		var o = Make("ins", new Rect(240, 120, 800, 480), typeof(GUITexture), script);
+		dynamic first = o.GetComponent(script);
+		first.ins = o.GetComponent<GUITexture>();
+		first.pause = pause;
+	}
+
+	// A mode's way back to the menu, beside the pause button.
+	static void GunSelect()
+	{
+		Button<gunselect>("guns", new Rect(650, 640, 70, 70), typeof(GUITexture));
+	}
+
+	// An end screen's buttons: try the mode again, or back to the menu.
+	static void EndButtons<T>() where T : Component
+	{
+		Button<wait>("guns", new Rect(40, 40, 160, 100), typeof(GUITexture));
+		Button<T>("again", new Rect(533, 20, 500, 200), typeof(GUIText));
 	}
 
 	static void Gun()
 	{
-		var overlay = Make("settings", new Rect(200, 100, 880, 520), typeof(GUITexture)).GetComponent<GUITexture>();
-		overlay.enabled = false;
-		var settings = Make("settingsButton", new Rect(967, 587, 333, 100), typeof(GUIText), typeof(settingsgui)).GetComponent<settingsgui>();
-		settings.fireButton = settings.guiText;
-		settings.settings = overlay;
-		settings.shoot = Make("shoot", new Rect(440, 460, 400, 100), typeof(GUITexture));
-		settings.scroll = Make("scroll", new Rect(440, 340, 400, 100), typeof(GUITexture));
-		settings.kazkas = Make("kazkas", new Rect(440, 220, 400, 100), typeof(GUITexture));
-		Make("Slider", typeof(Slider)).GetComponent<Slider>().settings = overlay;
-		var sound = Make("sound", new Rect(260, 160, 120, 80), typeof(GUITexture), typeof(toggle)).GetComponent<toggle>();
-		sound.fireButton = sound.GetComponent<GUITexture>();
+		var overlay = Settings(Make("shoot", new Rect(440, 460, 400, 100), typeof(GUITexture)),
+			Make("scroll", new Rect(440, 340, 400, 100), typeof(GUITexture)),
+			Make("kazkas", new Rect(440, 220, 400, 100), typeof(GUITexture)), typeof(Slider));
+		var sound = Button<toggle>("sound", new Rect(260, 160, 120, 80), typeof(GUITexture));
 		sound.settings = overlay;
 		sound.on = new Texture("on");
 		sound.off = new Texture("off");
@@ -55,5 +113,60 @@ public static class Scenes
 		rate.ins = rate.GetComponent<GUITexture>();
 		Make("adsgg", typeof(adsgg));
 		Make("fps", new Rect(1180, 10, 90, 30), typeof(GUIText), typeof(FPS));
+	}
+
+	// Two targets of each tag in a row in front of the camera, each down, with its countdown above it:
+	// tags 1, 2 and 3 count 5 seconds, tags 5 and 6 count 3.
+	static void AK()
+	{
+		Camera();
+		float x = -9;
+		foreach (var tag in new[] { "1", "2", "3", "5", "6" })
+			foreach (var letter in new[] { "a", "b" })
+			{
+				bool quick = tag == "5" || tag == "6";
+				Type rise = quick ? typeof(manimacija) : typeof(animacija), fall = quick ? typeof(misjungimas) : typeof(isjungimas);
+				Type count = quick ? typeof(mskait) : typeof(skait);
+				var target = Make("target" + tag + letter, typeof(Renderer), typeof(Animation), typeof(Collider), rise, fall);
+				var countdown = Make("count" + tag + letter, typeof(TextMesh), count);
+				target.tag = tag;
+				target.transform.position = new Vector3(x, 0, 15);
+				countdown.transform.position = new Vector3(x, 1.5f, 15);
+				target.GetComponent<Collider>().size = new Vector3(1.6f, 2, 0.2f);
+				target.GetComponent<Collider>().enabled = false;
+				dynamic riser = target.GetComponent(rise), faller = target.GetComponent(fall), counter = countdown.GetComponent(count);
+				riser.GO1 = target;
+				riser.GO2 = countdown;
+				faller.qq = target;
+				faller.CS1 = countdown;
+				counter.ob = target;
+				counter.obf = target;
+				x += 2;
+			}
+		Make("spawner", typeof(AudioSource), typeof(naujasregas));
+		var fire = Button<shootarea>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
+		Make("score", new Rect(0, 573, 533, 100), typeof(GUIText), typeof(ScoreGui));
+		Instructions(typeof(firsttimeak), PauseButton());
+		GunSelect();
+		Settings(fire.gameObject, Make("scroll"), Make("kazkas"), typeof(slider2));
+	}
+
+	static void End()
+	{
+		Make("SCORE", typeof(SCORE));
+		Make("BestScoreGui", typeof(BestScoreGui));
+		Make("CASHGUI", typeof(CASHGUI));
+		Make("failer", typeof(failer));
+		EndButtons<again>();
+		Make("adsr", typeof(adsr));
+	}
+
+	static void EndAK()
+	{
+		Make("SCORE", typeof(SCORE));
+		Make("BestScoreGui", typeof(BestScoreGui));
+		EndButtons<again>();
+		Make("adsa", typeof(adsa));
 	}
 }

@@ -62,7 +62,7 @@ public class Pause : MonoBehaviour
 				pauseOn = true;
 				AudioListener.pause = true; 
 			}
-			if(pauseOn == true)
+			else if(pauseOn == true)
 			{
 				Time.timeScale = 1;							
 				getIt.enabled = false;
