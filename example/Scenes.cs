@@ -10,8 +10,10 @@ public static class Scenes
 	{
 		Engine.AddScene(0, "gun", Gun);
 		Engine.AddScene(1, "AK", AK);
+		Engine.AddScene(2, "Shotgun", Shotgun);
 		Engine.AddScene(4, "end", End);
 		Engine.AddScene(5, "endAK", EndAK);
+		Engine.AddScene(6, "endShot", EndShot);
 	}
 
 	static GameObject Make(string name, params Type[] components)
@@ -48,7 +50,9 @@ public static class Scenes
 
 	static void Camera()
 	{
-		Make("Main Camera", typeof(Camera)).tag = "MainCamera";
+		var eye = Make("Main Camera", typeof(Camera));
+		eye.tag = "MainCamera";
+		eye.transform.position = new Vector3(0, 1, 0);
 	}
 
 	// The settings button and its overlay, which turns three objects off while it shows, with the
@@ -78,9 +82,8 @@ public static class Scenes
 	// The first-run instructions of a mode, which pause the game through the pause button's script.
 	static void Instructions(Type script, GameObject pause)
 	{
-		var o = Make("ins", new Rect(240, 120, 800, 480), typeof(GUITexture), script);
-		dynamic first = o.GetComponent(script);
-		first.ins = o.GetComponent<GUITexture>();
+		dynamic first = Make(script.Name, script).GetComponent(script);
+		first.ins = Make("ins", new Rect(240, 120, 800, 480), typeof(GUITexture)).GetComponent<GUITexture>();
 		first.pause = pause;
 	}
 
@@ -152,6 +155,31 @@ public static class Scenes
 		Settings(fire.gameObject, Make("scroll"), Make("kazkas"), typeof(slider2));
 	}
 
+	// The thrower, tilted up, launches plates over the ground; a plate that lands ends the round.
+	static void Shotgun()
+	{
+		Camera();
+		var plate = Make("plate", typeof(Rigidbody), typeof(Collider), typeof(Renderer), typeof(lekste));
+		plate.GetComponent<Collider>().size = new Vector3(1, 0.2f, 1);
+		Engine.KeepOut(plate);
+		var thrower = Make("thrower", typeof(AudioSource), typeof(instant), typeof(ThrowerAnimation));
+		thrower.transform.position = new Vector3(0, 1, 10);
+		thrower.transform.forward = new Vector3(0, 0.26f, 0.97f);
+		thrower.GetComponent<instant>().projectile = plate.GetComponent<Rigidbody>();
+		var ground = Make("ground", typeof(Collider), typeof(SCOL));
+		ground.transform.position = new Vector3(0, -0.5f, 100);
+		ground.GetComponent<Collider>().size = new Vector3(400, 1, 400);
+		var fire = Button<shotgunshoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
+		fire.kick = Make("kick", typeof(Animation), typeof(AudioSource), typeof(kick2));
+		fire.kick.GetComponent<kick2>().part = fire.part;
+		fire.kicks = Make("kicks", typeof(Animation), typeof(AudioSource), typeof(kick1));
+		fire.kicks.GetComponent<kick1>().fireButton = fire.fireButton;
+		Make("score", new Rect(0, 573, 500, 100), typeof(GUIText), typeof(SCORERERERER1));
+		Instructions(typeof(firsttimeshot), PauseButton());
+		GunSelect();
+	}
+
 	static void End()
 	{
 		Make("SCORE", typeof(SCORE));
@@ -168,5 +196,27 @@ public static class Scenes
 		Make("BestScoreGui", typeof(BestScoreGui));
 		EndButtons<again>();
 		Make("adsa", typeof(adsa));
+	}
+
+	static void EndShot()
+	{
+		Make("score", new Rect(0, 573, 500, 100), typeof(GUIText), typeof(SCORERERERER1));
+		Make("besties", typeof(besties));
+		EndButtons<TRYR>();
+		Make("adss", typeof(adss));
+	}
+}
+
+// What the thrower's animation does in the editor's scene: its event launches a plate every 3 seconds.
+public class ThrowerAnimation : MonoBehaviour
+{
+	void Start()
+	{
+		InvokeRepeating("Throw", 3, 3);
+	}
+
+	void Throw()
+	{
+		SendMessage("laukti");
 	}
 }

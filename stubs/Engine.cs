@@ -128,9 +128,8 @@ namespace UnityEngine
 
 		static void LoadNothing()
 		{
-			foreach (var o in objects)
+			foreach (var o in objects.ToArray())
 				Doom(o);
-			objects.Clear();
 			invocations.Clear();
 			routines.Clear();
 			doomed.Clear();
@@ -172,17 +171,17 @@ namespace UnityEngine
 
 		static void Doom(Object obj)
 		{
-			obj.destroyed = true;
 			var go = obj as GameObject;
 			var component = obj as Component;
-			if (go)
+			if (go != null)
 			{
 				objects.Remove(go);
 				foreach (var c in go.components)
 					c.destroyed = true;
 			}
-			else if (component)
+			else if (component != null)
 				component.gameObject.components.Remove(component);
+			obj.destroyed = true;
 		}
 
 		internal static void Repeat(MonoBehaviour owner, string method, float delay, float rate)
