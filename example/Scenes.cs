@@ -11,9 +11,12 @@ public static class Scenes
 		Engine.AddScene(0, "gun", Gun);
 		Engine.AddScene(1, "AK", AK);
 		Engine.AddScene(2, "Shotgun", Shotgun);
+		Engine.AddScene(3, "nyan", Nyan);
 		Engine.AddScene(4, "end", End);
 		Engine.AddScene(5, "endAK", EndAK);
 		Engine.AddScene(6, "endShot", EndShot);
+		Engine.AddScene(7, "endPistol", EndPistol);
+		Engine.AddScene(10, "range", Range);
 	}
 
 	static GameObject Make(string name, params Type[] components)
@@ -40,11 +43,11 @@ public static class Scenes
 	}
 
 	// A button whose script takes the button's own GUI element as its fireButton.
-	static T Button<T>(string name, Rect place, Type element) where T : Component
+	static T Button<T>(string name, Rect place, params Type[] components) where T : Component
 	{
-		var o = Make(name, place, element);
+		var o = Make(name, place, components);
 		var script = o.AddComponent<T>();
-		((dynamic)script).fireButton = (dynamic)o.GetComponent(element);
+		((dynamic)script).fireButton = (dynamic)o.GetComponent<GUIElement>();
 		return script;
 	}
 
@@ -180,6 +183,41 @@ public static class Scenes
 		GunSelect();
 	}
 
+	// Nine targets in a square in front of the camera, lit one after another by the pistol's script.
+	static void Nyan()
+	{
+		Camera();
+		var pistol = Make("pistol", typeof(pistolcontroller));
+		Material pirmas = new Material("pirmas"), antras = new Material("antras");
+		for (int i = 1; i <= 9; i++)
+		{
+			var target = Make("target" + i, typeof(Collider), typeof(Renderer), typeof(clkiti));
+			target.transform.position = new Vector3((i - 1) % 3 * 4 - 4, (i - 1) / 3 * 3 - 2, 20);
+			target.GetComponent<Collider>().size = new Vector3(2, 2, 0.2f);
+			var lamp = target.GetComponent<clkiti>();
+			lamp.pistol = pistol;
+			lamp.pirmas = pirmas;
+			lamp.antras = antras;
+			typeof(pistolcontroller).GetField("obj" + i).SetValue(pistol.GetComponent<pistolcontroller>(), target);
+		}
+		var fire = Button<pistolan>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture), typeof(AudioSource), typeof(Animation));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
+		Instructions(typeof(FirstTime), PauseButton());
+		GunSelect();
+	}
+
+	// A crate that a push can move and a can that a shot destroys, in front of the camera.
+	static void Range()
+	{
+		Camera();
+		var crate = Make("crate", typeof(Rigidbody), typeof(Collider), typeof(Renderer));
+		crate.transform.position = new Vector3(0, 1, 10);
+		crate.GetComponent<Rigidbody>().useGravity = false;
+		Make("can", typeof(Collider), typeof(Renderer), typeof(lekste)).transform.position = new Vector3(-3, 1, 10);
+		Button<pistolshoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture)).part = Make("part", typeof(ParticleSystem), typeof(n));
+		Button<pistolshoot1>("fire2", new Rect(880, 40, 160, 160), typeof(GUITexture)).part = Make("part2", typeof(ParticleSystem), typeof(n));
+	}
+
 	static void End()
 	{
 		Make("SCORE", typeof(SCORE));
@@ -196,6 +234,14 @@ public static class Scenes
 		Make("BestScoreGui", typeof(BestScoreGui));
 		EndButtons<again>();
 		Make("adsa", typeof(adsa));
+	}
+
+	static void EndPistol()
+	{
+		Make("pistolScore", typeof(pistolScore));
+		Make("PistolBest", typeof(PistolBest));
+		EndButtons<PistolTry>();
+		Make("adsp", typeof(adsp));
 	}
 
 	static void EndShot()

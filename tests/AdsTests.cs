@@ -10,6 +10,7 @@ public class AdsTests : GameTest
 	[InlineData("endAK", 3, 3)]
 	[InlineData("end", 3, 3)]
 	[InlineData("endShot", 4, 3)]
+	[InlineData("endPistol", 4, 4)]
 	public void AScreenShowsOneAdOnEachOfItsStartsInTurn(string screen, int turn, int first)
 	{
 		var ads = Enumerable.Range(1, 2 * turn).Select(start => Regex.Matches(Run("load " + screen, "wait 0.1"), "ad shown").Count);
