@@ -16,6 +16,8 @@ public static class Scenes
 		Engine.AddScene(5, "endAK", EndAK);
 		Engine.AddScene(6, "endShot", EndShot);
 		Engine.AddScene(7, "endPistol", EndPistol);
+		Engine.AddScene(8, "sniper", Sniper);
+		Engine.AddScene(9, "RPG", RPG);
 		Engine.AddScene(10, "range", Range);
 	}
 
@@ -51,11 +53,12 @@ public static class Scenes
 		return script;
 	}
 
-	static void Camera()
+	static GameObject MainCamera()
 	{
 		var eye = Make("Main Camera", typeof(Camera));
 		eye.tag = "MainCamera";
 		eye.transform.position = new Vector3(0, 1, 0);
+		return eye;
 	}
 
 	// The settings button and its overlay, which turns three objects off while it shows, with the
@@ -125,7 +128,7 @@ public static class Scenes
 	// tags 1, 2 and 3 count 5 seconds, tags 5 and 6 count 3.
 	static void AK()
 	{
-		Camera();
+		MainCamera();
 		float x = -9;
 		foreach (var tag in new[] { "1", "2", "3", "5", "6" })
 			foreach (var letter in new[] { "a", "b" })
@@ -161,7 +164,7 @@ public static class Scenes
 	// The thrower, tilted up, launches plates over the ground; a plate that lands ends the round.
 	static void Shotgun()
 	{
-		Camera();
+		MainCamera();
 		var plate = Make("plate", typeof(Rigidbody), typeof(Collider), typeof(Renderer), typeof(lekste));
 		plate.GetComponent<Collider>().size = new Vector3(1, 0.2f, 1);
 		Engine.KeepOut(plate);
@@ -186,7 +189,7 @@ public static class Scenes
 	// Nine targets in a square in front of the camera, lit one after another by the pistol's script.
 	static void Nyan()
 	{
-		Camera();
+		MainCamera();
 		var pistol = Make("pistol", typeof(pistolcontroller));
 		Material pirmas = new Material("pirmas"), antras = new Material("antras");
 		for (int i = 1; i <= 9; i++)
@@ -206,10 +209,49 @@ public static class Scenes
 		GunSelect();
 	}
 
+	// The rifle with its scope; the fire button zooms in, then shoots and zooms out.
+	static void Sniper()
+	{
+		var fire = Button<snipershoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
+		fire.cam = MainCamera();
+		fire.cam.AddComponent<camerazoom>();
+		fire.an = Make("rifle", typeof(Renderer), typeof(Animation), typeof(AudioSource), typeof(anime));
+		fire.scope = Make("scope", typeof(Renderer));
+		fire.obj = Make("obj", typeof(Renderer));
+		fire.dar = Make("dar", typeof(Renderer));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
+		fire.zo = Make("zoomed", new Rect(0, 0, 1280, 720), typeof(GUITexture)).GetComponent<GUITexture>();
+		fire.zo.enabled = false;
+		fire.cr = Make("crosshair", new Rect(610, 330, 60, 60), typeof(GUITexture)).GetComponent<GUITexture>();
+		PauseButton();
+	}
+
+	// The rocket launcher, a kick button, an object that changes colour, and a gun that follows the camera.
+	static void RPG()
+	{
+		var eye = MainCamera();
+		var rocket = Make("rocket", typeof(Renderer), typeof(destroy));
+		Engine.KeepOut(rocket);
+		var fire = Button<newshoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
+		fire.bulletTex = Make("launcher", typeof(instatn));
+		fire.bulletTex.transform.position = new Vector3(0.5f, 0.5f, 1.5f);
+		fire.bulletTex.GetComponent<instatn>().yes = rocket;
+		fire.parti = Make("part", typeof(ParticleSystem), typeof(n));
+		fire.part = Make("flash", typeof(Renderer), typeof(appp));
+		fire.pan = Make("rpg", typeof(Renderer), typeof(Animation), typeof(AudioSource), typeof(anime));
+		Instructions(typeof(firsttimeRPG), PauseButton());
+		Button<kick>("kick", new Rect(40, 40, 160, 160), typeof(GUITexture), typeof(Animation), typeof(AudioSource));
+		Make("kazk", typeof(Renderer), typeof(Animation), typeof(kazk)).transform.position = new Vector3(2, 1, 8);
+		var gun = Make("gun", typeof(Renderer), typeof(FollowTransform)).GetComponent<FollowTransform>();
+		gun.targetTransform = eye.transform;
+		gun.faceForward = true;
+		Make("control", typeof(FirstPersonControl)).GetComponent<FirstPersonControl>().rotateTouchPad = Make("pad", typeof(Joystick)).GetComponent<Joystick>();
+	}
+
 	// A crate that a push can move and a can that a shot destroys, in front of the camera.
 	static void Range()
 	{
-		Camera();
+		MainCamera();
 		var crate = Make("crate", typeof(Rigidbody), typeof(Collider), typeof(Renderer));
 		crate.transform.position = new Vector3(0, 1, 10);
 		crate.GetComponent<Rigidbody>().useGravity = false;

@@ -22,7 +22,6 @@ public class firsttimeRPG : UnityEngine.MonoBehaviour
         if (this.first == 0)
         {
             this.ins.enabled = true;
-            this.ins.active = false;
             StartCoroutine(this.pauses.pause());
         }
         else

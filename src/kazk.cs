@@ -13,7 +13,7 @@ public class kazk : MonoBehaviour
 
     public virtual void Start (){
         arr.length = 5;
-        arr.Push(Color.red);
+        arr[0] = Color.red;
         arr[1] = Color.green;
         arr[2] = Color.blue;
         arr[3] = Color.yellow;
