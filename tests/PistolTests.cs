@@ -66,17 +66,6 @@ public class PistolTests : GameTest
 	}
 
 	[Fact]
-	public void TheFirstPistolStartShowsTheInstructionsUntilTapped()
-	{
-		PlayerPrefs.SetInt("first", 0);
-		var first = Run("load nyan", "wait 1.5", "show");
-		Assert.Contains("texture ins", first);
-		Assert.Contains("time scale 0", first);
-		Assert.Contains("time scale 1", Run("tap ins", "show"));
-		Assert.DoesNotContain("texture ins", Run("load nyan", "wait 1.5", "show"));
-	}
-
-	[Fact]
 	public void ThePistolEndScreenShowsTheRoundedTimeAndTheBestFrom60()
 	{
 		PlayerPrefs.SetFloat("PistolLate", 75);

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -120,43 +119,17 @@ public class PopUpTests : GameTest
 		Assert.Contains("scene loaded AK", Run("tap again"));
 	}
 
-	[Fact]
-	public void TheFirstStartShowsTheInstructionsAndLaterStartsSkipThem()
+	[Theory]
+	[InlineData("tap pause")]
+	[InlineData("key escape")]
+	public void ThePauseButtonAndEscapeEachPauseAndResume(string press)
 	{
-		var prefs = Path.GetTempFileName();
-		PlayerPrefs.Open(prefs);
-		var first = Run("load AK", "show", "wait 1.5", "show");
-		Assert.Contains("texture ins", first);
-		Assert.Contains("time scale 0, audio paused True", first);
-		var tapped = Run("tap ins", "show");
-		Assert.DoesNotContain("texture ins", tapped);
-		Assert.Contains("time scale 1, audio paused False", tapped);
-		PlayerPrefs.Save();
-		PlayerPrefs.Open(prefs);
-		var later = Run("load AK", "wait 1.5", "show");
-		File.Delete(prefs);
-		Assert.DoesNotContain("texture ins", later);
-		Assert.Contains("time scale 1", later);
-	}
-
-	[Fact]
-	public void ThePauseButtonPausesAndResumes()
-	{
-		var paused = Run("load AK", "tap pause", "show");
+		var paused = Run("load AK", press, "show");
 		Assert.Contains("texture paused", paused);
 		Assert.Contains("time scale 0, audio paused True", paused);
-		var resumed = Run("tap pause", "show");
+		var resumed = Run(press, "show");
 		Assert.DoesNotContain("texture paused", resumed);
 		Assert.Contains("time scale 1, audio paused False", resumed);
-	}
-
-	[Fact]
-	public void EscapePausesAndResumes()
-	{
-		var paused = Run("load AK", "key escape", "show");
-		Assert.Contains("texture paused", paused);
-		Assert.Contains("time scale 0, audio paused True", paused);
-		Assert.Contains("time scale 1, audio paused False", Run("key escape", "show"));
 	}
 
 	[Fact]

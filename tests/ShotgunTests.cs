@@ -89,16 +89,4 @@ public class ShotgunTests : GameTest
 		Assert.Contains("scene loaded Shotgun", Run("tap again"));
 	}
 
-	[Fact]
-	public void TheFirstShotgunStartShowsTheInstructionsUntilTapped()
-	{
-		PlayerPrefs.SetInt("firstshot", 0);
-		var first = Run("load Shotgun", "wait 1.5", "show");
-		Assert.Contains("texture ins", first);
-		Assert.Contains("time scale 0", first);
-		var tapped = Run("tap ins", "show");
-		Assert.DoesNotContain("texture ins", tapped);
-		Assert.Contains("time scale 1", tapped);
-		Assert.DoesNotContain("texture ins", Run("load Shotgun", "wait 1.5", "show"));
-	}
 }

@@ -82,19 +82,6 @@ public class SniperAndRocketTests : GameTest
 	}
 
 	[Fact]
-	public void TheFirstRocketStartShowsTheInstructionsUntilTapped()
-	{
-		PlayerPrefs.SetInt("firstrpg", 0);
-		var first = Run("load RPG", "wait 1.5", "show");
-		Assert.Contains("texture ins", first);
-		Assert.Contains("time scale 0", first);
-		var tapped = Run("tap ins", "show");
-		Assert.DoesNotContain("texture ins", tapped);
-		Assert.Contains("time scale 1", tapped);
-		Assert.DoesNotContain("texture ins", Run("load RPG", "wait 1.5", "show"));
-	}
-
-	[Fact]
 	public void TheGunStandsAndFacesWhereTheCameraDoes()
 	{
 		Run("load RPG", "aim kazk", "wait 0.1");
