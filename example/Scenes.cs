@@ -115,6 +115,8 @@ public static class Scenes
 		sound.settings = overlay;
 		sound.on = new Texture("on");
 		sound.off = new Texture("off");
+		sound.fireButton.texture = sound.on;
+		sound.fireButton.enabled = false;
 		Make("Gyro", typeof(Gyro));
 		Make("CASHGUI", typeof(CASHGUI));
 		Make("MOOO", typeof(MOOO)).GetComponent<MOOO>().moo = Make("moo", new Rect(230, 167, 800, 200), typeof(GUIText)).GetComponent<GUIText>();
@@ -129,6 +131,8 @@ public static class Scenes
 	static void AK()
 	{
 		MainCamera();
+		var fire = Button<shootarea>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
 		float x = -9;
 		foreach (var tag in new[] { "1", "2", "3", "5", "6" })
 			foreach (var letter in new[] { "a", "b" })
@@ -153,8 +157,6 @@ public static class Scenes
 				x += 2;
 			}
 		Make("spawner", typeof(AudioSource), typeof(naujasregas));
-		var fire = Button<shootarea>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
-		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
 		Make("score", new Rect(0, 573, 533, 100), typeof(GUIText), typeof(ScoreGui));
 		Instructions(typeof(firsttimeak), PauseButton());
 		GunSelect();
@@ -191,6 +193,8 @@ public static class Scenes
 	{
 		MainCamera();
 		var pistol = Make("pistol", typeof(pistolcontroller));
+		var fire = Button<pistolan>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture), typeof(AudioSource), typeof(Animation));
+		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
 		Material pirmas = new Material("pirmas"), antras = new Material("antras");
 		for (int i = 1; i <= 9; i++)
 		{
@@ -203,8 +207,6 @@ public static class Scenes
 			lamp.antras = antras;
 			typeof(pistolcontroller).GetField("obj" + i).SetValue(pistol.GetComponent<pistolcontroller>(), target);
 		}
-		var fire = Button<pistolan>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture), typeof(AudioSource), typeof(Animation));
-		fire.part = Make("part", typeof(ParticleSystem), typeof(n));
 		Instructions(typeof(FirstTime), PauseButton());
 		GunSelect();
 	}
@@ -255,9 +257,9 @@ public static class Scenes
 		var crate = Make("crate", typeof(Rigidbody), typeof(Collider), typeof(Renderer));
 		crate.transform.position = new Vector3(0, 1, 10);
 		crate.GetComponent<Rigidbody>().useGravity = false;
-		Make("can", typeof(Collider), typeof(Renderer), typeof(lekste)).transform.position = new Vector3(-3, 1, 10);
 		Button<pistolshoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture)).part = Make("part", typeof(ParticleSystem), typeof(n));
 		Button<pistolshoot1>("fire2", new Rect(880, 40, 160, 160), typeof(GUITexture)).part = Make("part2", typeof(ParticleSystem), typeof(n));
+		Make("can", typeof(Collider), typeof(Renderer), typeof(lekste)).transform.position = new Vector3(-3, 1, 10);
 	}
 
 	static void End()

@@ -60,12 +60,11 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool useGravity = true;
-		public float mass = 1f;
 
+		// A force acts for one physics step of 0.02 s on a mass of 1.
 		public void AddForceAtPosition(Vector3 force, Vector3 position)
 		{
-			// A force acts for one physics step of 0.02 s.
-			velocity = velocity + force * (0.02f / mass);
+			velocity = velocity + force * 0.02f;
 		}
 	}
 

@@ -74,7 +74,6 @@ namespace UnityEngine
 			Input.keyDown = key;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			time += Time.deltaTime;
-			Time.time = (float)time;
 			foreach (var c in Running())
 				if (started.Add(c))
 					Call(c, "Start", null);
@@ -118,7 +117,6 @@ namespace UnityEngine
 		{
 			LoadNothing();
 			time = 0;
-			Time.time = 0;
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			Input.gyro.enabled = false;
