@@ -204,12 +204,10 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random generator = new System.Random();
-		static int seedValue;
 
 		public static int seed
 		{
-			get { return seedValue; }
-			set { seedValue = value; generator = new System.Random(value); }
+			set { generator = new System.Random(value); }
 		}
 
 		// The maximum is left out; an empty range gives the minimum.
