@@ -259,7 +259,9 @@ public static class Scenes
 		crate.GetComponent<Rigidbody>().useGravity = false;
 		Button<pistolshoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture)).part = Make("part", typeof(ParticleSystem), typeof(n));
 		Button<pistolshoot1>("fire2", new Rect(880, 40, 160, 160), typeof(GUITexture)).part = Make("part2", typeof(ParticleSystem), typeof(n));
-		Make("can", typeof(Collider), typeof(Renderer), typeof(lekste)).transform.position = new Vector3(-3, 1, 10);
+		var can = Make("can", typeof(Rigidbody), typeof(Collider), typeof(Renderer), typeof(lekste));
+		can.transform.position = new Vector3(-3, 1, 10);
+		can.GetComponent<Rigidbody>().useGravity = false;
 	}
 
 	static void End()

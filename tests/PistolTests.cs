@@ -102,6 +102,10 @@ public class PistolTests : GameTest
 		var destroyed = Run("aim can", "tap fire2", "wait 0.1", "show");
 		Assert.DoesNotContain("renderer can", destroyed);
 		Assert.DoesNotContain("texture fire2", destroyed);
+		var pushedCan = Run("load range", "aim can", "tap fire", "wait 0.1", "show");
+		Assert.Contains("particles part", pushedCan);
+		Assert.DoesNotContain("renderer can", pushedCan);
+		Assert.DoesNotContain("texture fire ", pushedCan);
 	}
 
 	[Fact]
