@@ -211,7 +211,7 @@ public static class Scenes
 		GunSelect();
 	}
 
-	// The rifle with its scope; the fire button zooms in, then shoots and zooms out.
+	// The rifle with its scope and a can far off; the fire button zooms in, then shoots and zooms out.
 	static void Sniper()
 	{
 		var fire = Button<snipershoot>("fire", new Rect(1080, 40, 160, 160), typeof(GUITexture));
@@ -225,6 +225,7 @@ public static class Scenes
 		fire.zo = Make("zoomed", new Rect(0, 0, 1280, 720), typeof(GUITexture)).GetComponent<GUITexture>();
 		fire.zo.enabled = false;
 		fire.cr = Make("crosshair", new Rect(610, 330, 60, 60), typeof(GUITexture)).GetComponent<GUITexture>();
+		Make("can", typeof(Collider), typeof(Renderer), typeof(lekste)).transform.position = new Vector3(-3, 1, 40);
 		PauseButton();
 	}
 
@@ -250,10 +251,14 @@ public static class Scenes
 		Make("control", typeof(FirstPersonControl)).GetComponent<FirstPersonControl>().rotateTouchPad = Make("pad", typeof(Joystick)).GetComponent<Joystick>();
 	}
 
-	// A crate that a push can move and a can that a shot destroys, in front of the camera.
+	// A crate that a push can move and a can that a shot destroys, in front of the camera, and a wall
+	// behind them to the right.
 	static void Range()
 	{
 		MainCamera();
+		var wall = Make("wall", typeof(Collider), typeof(Renderer));
+		wall.transform.position = new Vector3(8, 1, 30);
+		wall.GetComponent<Collider>().size = new Vector3(10, 6, 0.2f);
 		var crate = Make("crate", typeof(Rigidbody), typeof(Collider), typeof(Renderer));
 		crate.transform.position = new Vector3(0, 1, 10);
 		crate.GetComponent<Rigidbody>().useGravity = false;

@@ -30,7 +30,7 @@ public class clkiti : MonoBehaviour
 		
 		bool s = true;
 		
-		if(aktive == s && health >> 1 != 0)
+		if(aktive == s && health > 0)
 		{
 			renderer.material = pirmas;
 			if (dar == s) myTimer += Time.deltaTime;

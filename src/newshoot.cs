@@ -94,13 +94,15 @@ public class newshoot : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets noter false for 1 second, then back to true. This limits firing to one shot per second.
+    /// Sets noter false for 1 second, then back to true and shows the fire button again. This limits
+    /// firing to one shot per second.
     /// </summary>
     public virtual IEnumerator waiter ()
     {
         noter=false;
         yield return new WaitForSeconds(1);
         noter=true;
+        fireButton.enabled = true;
     }
 
         public virtual void Main(){}

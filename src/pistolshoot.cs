@@ -50,12 +50,11 @@ public class pistolshoot : MonoBehaviour
             {
                 if(x)
                 {
-                    // The target hit must have a Rigidbody, because force is applied to it at the
-                    // hit point.
+                    // A target hit that has a Rigidbody is pushed by force applied at the hit point.
                     if(Physics.Raycast(a1, out a, 100))
                 {
                     a2 = a.point + (Vector3.up*0.05f);
-                    a.rigidbody.AddForceAtPosition(transform.forward*force, a.point);
+                    if(a.rigidbody) a.rigidbody.AddForceAtPosition(transform.forward*force, a.point);
                     partan.particle();
                     a.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                     // One shot per press; the button stays disabled until something re-enables it.

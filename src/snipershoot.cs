@@ -45,12 +45,14 @@ public class snipershoot : MonoBehaviour {
 							StartCoroutine(zom());
 					stagezoom = true; }
 					else {
-								// Firing also puts the camera back to normal view and brings back
-								// the hidden objects.
+								// Firing damages what the centre ray hits, puts the camera back to
+								// normal view and brings back the hidden objects.
 								camscr.unzoom();
 								ans.aud();
 								ans.zoom();
 								 	partan.particle();
+								if(Physics.Raycast(ray, out hit, 100))
+									hit.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
 								scope.active = true;
 								obj.active = true;
 								dar.active = true;

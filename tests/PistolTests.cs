@@ -106,6 +106,9 @@ public class PistolTests : GameTest
 		Assert.Contains("particles part", pushedCan);
 		Assert.DoesNotContain("renderer can", pushedCan);
 		Assert.DoesNotContain("texture fire ", pushedCan);
+		var wall = Run("load range", "aim wall", "tap fire", "show");
+		Assert.Contains("particles part", wall);
+		Assert.DoesNotContain("texture fire ", wall);
 	}
 
 	[Fact]

@@ -13,7 +13,7 @@ public class SniperAndRocketTests : GameTest
 	[Fact]
 	public void TheSniperZoomsInOnOneTapAndShootsAndZoomsOutOnTheNext()
 	{
-		Assert.Contains("animation rifle snipzoom", Run("load sniper", "tap fire"));
+		Assert.Contains("animation rifle snipzoom", Run("load sniper", "aim can", "tap fire"));
 		var zoomed = Run("wait 0.2", "show");
 		Assert.Contains("field of view 8.3", zoomed);
 		Assert.Contains("texture zoomed", zoomed);
@@ -30,6 +30,7 @@ public class SniperAndRocketTests : GameTest
 		Assert.Contains("renderer scope", shot);
 		Assert.Contains("renderer obj", shot);
 		Assert.Contains("renderer dar", shot);
+		Assert.DoesNotContain("renderer can", shot);
 		Assert.Contains("field of view 8.3", Run("tap fire", "wait 0.2", "show"));
 	}
 
@@ -44,7 +45,9 @@ public class SniperAndRocketTests : GameTest
 		Assert.DoesNotContain("renderer flash", shot);
 		Assert.DoesNotContain("texture fire", shot);
 		Assert.DoesNotContain("renderer rocket", Run("wait 0.1", "show"));
-		Assert.Contains("renderer flash", Run("wait 1", "show"));
+		var back = Run("wait 1", "show");
+		Assert.Contains("renderer flash", back);
+		Assert.Contains("texture fire", back);
 	}
 
 	[Fact]
