@@ -28,8 +28,8 @@ public class isjungimas : MonoBehaviour
     /// into this target.
     /// </summary>
     public virtual new void Awake (){
-        poi = (animacija)(object)qq.GetComponent(typeof(animacija));
-        lkj = (skait)(object)CS1.GetComponent(typeof(skait));
+        poi = (animacija)qq.GetComponent(typeof(animacija));
+        lkj = (skait)CS1.GetComponent(typeof(skait));
     }
 
     public virtual void Start (){

@@ -29,7 +29,7 @@ public class kazk : MonoBehaviour
     /// the indices are 0 to length-1.
     /// </summary>
     public virtual void score1 (){
-        renderer.material.color = ((Color)(arr[UnityEngine.Random.Range(0, arr.length)]));
+        renderer.material.color = (Color)arr[UnityEngine.Random.Range(0, arr.length)];
         animation.Play();
     }
 

@@ -15,8 +15,8 @@ public class manimacija : MonoBehaviour
     /// Resolved in Awake so that the spawner can call padaryk in the same frame a target is chosen.
     /// </summary>
     public virtual new void Awake (){
-        go1an = (misjungimas)(object)GO1.GetComponent(typeof(misjungimas));
-        go2an = (mskait)(object)GO2.GetComponent(typeof(mskait));
+        go1an = (misjungimas)GO1.GetComponent(typeof(misjungimas));
+        go2an = (mskait)GO2.GetComponent(typeof(mskait));
     }
 
     public virtual void Update (){

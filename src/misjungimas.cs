@@ -23,8 +23,8 @@ public class misjungimas : MonoBehaviour
         Counter = 0;
     }
     public virtual new void Awake (){
-        play = (manimacija)(object)qq.GetComponent(typeof(manimacija));
-        cs1an = (mskait)(object)CS1.GetComponent(typeof(mskait));
+        play = (manimacija)qq.GetComponent(typeof(manimacija));
+        cs1an = (mskait)CS1.GetComponent(typeof(mskait));
     }
 
     public virtual void Start (){

@@ -30,7 +30,7 @@ public class mskait : MonoBehaviour
         latestScore = 0;
     }
     public virtual new void Awake (){
-        qwe = (misjungimas)(object)obf.GetComponent(typeof(misjungimas));
+        qwe = (misjungimas)obf.GetComponent(typeof(misjungimas));
     }
 
     /// <summary>
@@ -48,7 +48,7 @@ public class mskait : MonoBehaviour
         latestScore = (isjungimas.Counter + misjungimas.Counter);
         TextMesh a;
 
-        a = (TextMesh)(object)gameObject.GetComponent(typeof(TextMesh));
+        a = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
 
         a.text=s.ToString();
         

@@ -43,16 +43,16 @@ public class naujasregas : MonoBehaviour
         // Each group has its own timers. laukimasN picks a target at one period and zadinkN raises
         // the last pick at another. For example, group 1 picks every 2.9 s but raises every 5 s,
         // so some picks are never raised.
-        InvokeRepeating("laukimas1", (float)(2), 2.9f);
+        InvokeRepeating("laukimas1", 2, 2.9f);
         InvokeRepeating("laukimas2", 2.7f, 4.9f);
         InvokeRepeating("laukimas3", 3.4f, 6.9f);
         InvokeRepeating("laukimas5", 2.9f, 3.9f);
-        InvokeRepeating("laukimas6", (float)(6), 4.9f);
-        InvokeRepeating("zadink1", (float)(2), (float)(5));
+        InvokeRepeating("laukimas6", 6, 4.9f);
+        InvokeRepeating("zadink1", 2, 5);
         InvokeRepeating("zadink2", 2.8f, 7.8f);
-        InvokeRepeating("zadink3", 3.5f, (float)(7));
-        InvokeRepeating("zadink5", (float)(5), (float)(4));
-        InvokeRepeating("zadink6", (float)(6), (float)(5));
+        InvokeRepeating("zadink3", 3.5f, 7);
+        InvokeRepeating("zadink5", 5, 4);
+        InvokeRepeating("zadink6", 6, 5);
     }
 
     public virtual void Update (){
@@ -63,23 +63,23 @@ public class naujasregas : MonoBehaviour
     /// Picks a random target among the objects tagged "1". The index runs from 0 to length-1.
     /// </summary>
     public virtual void laukimas1 (){
-        objektas1 = ((GameObject)(objectai[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(objectai))]));
+        objektas1 = objectai[UnityEngine.Random.Range(0, objectai.Length)];
     }
 
     public virtual void laukimas2 (){
-        objektas2 = ((GameObject)(objectai99[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(objectai99))]));
+        objektas2 = objectai99[UnityEngine.Random.Range(0, objectai99.Length)];
     }
 
     public virtual void laukimas3 (){
-        objektas3 = ((GameObject)(objectai1337[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(objectai1337))]));
+        objektas3 = objectai1337[UnityEngine.Random.Range(0, objectai1337.Length)];
     }
 
     public virtual void laukimas5 (){
-        objektas5 = ((GameObject)(objectaiEXPLODE[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(objectaiEXPLODE))]));
+        objektas5 = objectaiEXPLODE[UnityEngine.Random.Range(0, objectaiEXPLODE.Length)];
     }
 
     public virtual void laukimas6 (){
-        objektas6 = ((GameObject)(objectaiMINDBLOW[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(objectaiMINDBLOW))]));
+        objektas6 = objectaiMINDBLOW[UnityEngine.Random.Range(0, objectaiMINDBLOW.Length)];
     }
 
     /// <summary>
@@ -88,18 +88,18 @@ public class naujasregas : MonoBehaviour
     /// </summary>
     public virtual void zadink1 (){
         var a= true;
-        if((animacija)(object)objektas1.GetComponent(typeof(animacija))!=null)
+        if((animacija)objektas1.GetComponent(typeof(animacija))!=null)
         {
-                ((animacija)(object)objektas1.GetComponent(typeof(animacija))).manga();
-                ((animacija)(object)objektas1.GetComponent(typeof(animacija))).padaryk();
+                ((animacija)objektas1.GetComponent(typeof(animacija))).manga();
+                ((animacija)objektas1.GetComponent(typeof(animacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
 
         }
         else
         {
-                ((manimacija)(object)objektas1.GetComponent(typeof(manimacija))).manga();
-                ((manimacija)(object)objektas1.GetComponent(typeof(manimacija))).padaryk();
+                ((manimacija)objektas1.GetComponent(typeof(manimacija))).manga();
+                ((manimacija)objektas1.GetComponent(typeof(manimacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
         }
@@ -110,18 +110,18 @@ public class naujasregas : MonoBehaviour
     /// </summary>
     public virtual void zadink2 (){
         var a= true;
-        if((animacija)(object)objektas2.GetComponent(typeof(animacija))!=null)
+        if((animacija)objektas2.GetComponent(typeof(animacija))!=null)
         {
-                ((animacija)(object)objektas2.GetComponent(typeof(animacija))).manga();
-                ((animacija)(object)objektas2.GetComponent(typeof(animacija))).padaryk();
+                ((animacija)objektas2.GetComponent(typeof(animacija))).manga();
+                ((animacija)objektas2.GetComponent(typeof(animacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
 
         }
         else
         {
-                ((manimacija)(object)objektas2.GetComponent(typeof(manimacija))).manga();
-                ((manimacija)(object)objektas2.GetComponent(typeof(manimacija))).padaryk();
+                ((manimacija)objektas2.GetComponent(typeof(manimacija))).manga();
+                ((manimacija)objektas2.GetComponent(typeof(manimacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
         }
@@ -132,18 +132,18 @@ public class naujasregas : MonoBehaviour
     /// </summary>
     public virtual void zadink3 (){
         var a= true;
-        if((animacija)(object)objektas3.GetComponent(typeof(animacija))!=null)
+        if((animacija)objektas3.GetComponent(typeof(animacija))!=null)
         {
-                ((animacija)(object)objektas3.GetComponent(typeof(animacija))).manga();
-                ((animacija)(object)objektas3.GetComponent(typeof(animacija))).padaryk();
+                ((animacija)objektas3.GetComponent(typeof(animacija))).manga();
+                ((animacija)objektas3.GetComponent(typeof(animacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
 
         }
         else
         {
-                ((manimacija)(object)objektas3.GetComponent(typeof(manimacija))).manga();
-                ((manimacija)(object)objektas3.GetComponent(typeof(manimacija))).padaryk();
+                ((manimacija)objektas3.GetComponent(typeof(manimacija))).manga();
+                ((manimacija)objektas3.GetComponent(typeof(manimacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
         }
@@ -154,18 +154,18 @@ public class naujasregas : MonoBehaviour
     /// </summary>
     public virtual void zadink5 (){
         var a= true;
-        if((animacija)(object)objektas5.GetComponent(typeof(animacija))!=null)
+        if((animacija)objektas5.GetComponent(typeof(animacija))!=null)
         {
-                ((animacija)(object)objektas5.GetComponent(typeof(animacija))).manga();
-                ((animacija)(object)objektas5.GetComponent(typeof(animacija))).padaryk();
+                ((animacija)objektas5.GetComponent(typeof(animacija))).manga();
+                ((animacija)objektas5.GetComponent(typeof(animacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
 
         }
         else
         {
-                ((manimacija)(object)objektas5.GetComponent(typeof(manimacija))).manga();
-                ((manimacija)(object)objektas5.GetComponent(typeof(manimacija))).padaryk();
+                ((manimacija)objektas5.GetComponent(typeof(manimacija))).manga();
+                ((manimacija)objektas5.GetComponent(typeof(manimacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
         }
@@ -176,18 +176,18 @@ public class naujasregas : MonoBehaviour
     /// </summary>
     public virtual void zadink6 (){
         var a= true;
-        if((animacija)(object)objektas6.GetComponent(typeof(animacija))!=null)
+        if((animacija)objektas6.GetComponent(typeof(animacija))!=null)
         {
-                ((animacija)(object)objektas6.GetComponent(typeof(animacija))).manga();
-                ((animacija)(object)objektas6.GetComponent(typeof(animacija))).padaryk();
+                ((animacija)objektas6.GetComponent(typeof(animacija))).manga();
+                ((animacija)objektas6.GetComponent(typeof(animacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
 
         }
         else
         {
-                ((manimacija)(object)objektas6.GetComponent(typeof(manimacija))).manga();
-                ((manimacija)(object)objektas6.GetComponent(typeof(manimacija))).padaryk();
+                ((manimacija)objektas6.GetComponent(typeof(manimacija))).manga();
+                ((manimacija)objektas6.GetComponent(typeof(manimacija))).padaryk();
                 if(aktive==a)
                 audio.Play();
         }

@@ -76,8 +76,8 @@ public class pistolcontroller : MonoBehaviour
         objektas1 = UnityEngine.Random.Range(0, arr.length);
         if(arr.length > 0)
         {
-            finalobj = ((GameObject)(arr[objektas1]));
-            ((clkiti)(object)finalobj.GetComponent(typeof(clkiti))).padaryk();
+            finalobj = (GameObject)arr[objektas1];
+            ((clkiti)finalobj.GetComponent(typeof(clkiti))).padaryk();
             arr.RemoveAt(objektas1);
         }
         else

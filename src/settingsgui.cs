@@ -14,7 +14,7 @@ public class settingsgui : MonoBehaviour {
 	foreach(var touchi in Input.touches) {
 		// Every touch is checked each frame, but only a touch in its Began phase counts, so a held
 		// finger toggles the settings overlay once.
-		var hit = (fireButton as GUIElement).HitTest(touchi.position);
+		var hit = fireButton.HitTest(touchi.position);
 		
 		if (touchi.phase == TouchPhase.Began) {
 			if (hit== true)

@@ -49,7 +49,7 @@ public class shotgunshoot : MonoBehaviour {
 					
 					
 		foreach(var touchi in Input.touches) {
-			var hit1 = (fireButton as GUIElement).HitTest(touchi.position);
+			var hit1 = fireButton.HitTest(touchi.position);
 			
 			if (touchi.phase == TouchPhase.Began) {
 				

@@ -31,7 +31,7 @@ public class snipershoot : MonoBehaviour {
 		var ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0));
 		
 			foreach(var touchi in Input.touches) {
-			var hit1 = (fireButton as GUIElement).HitTest(touchi.position);
+			var hit1 = fireButton.HitTest(touchi.position);
 			
 			if (touchi.phase == TouchPhase.Began) {
 				

@@ -29,7 +29,7 @@ public class toggle : MonoBehaviour {
 		foreach(var touchi in Input.touches) {
 			// The button can only be toggled while the settings overlay is shown.
 			if (settings.enabled == true) {
-			var hit = (fireButton as GUIElement).HitTest(touchi.position);
+			var hit = fireButton.HitTest(touchi.position);
 			if (touchi.phase == TouchPhase.Began) {
 			
 				if (hit== true)

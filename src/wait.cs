@@ -10,7 +10,7 @@ public class wait : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		foreach(var touchi in Input.touches) {
-			var hit1 = (fireButton as GUIElement).HitTest(touchi.position);
+			var hit1 = fireButton.HitTest(touchi.position);
 			
 			// Any touch starting on the button loads the gun level.
 			if (touchi.phase == TouchPhase.Began) {

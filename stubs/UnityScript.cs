@@ -1,5 +1,5 @@
-// Stand-in for the UnityScript runtime (UnityScript.Lang): the dynamic Array and the length helper
-// that the scripts in src/ call.
+// Stand-in for the UnityScript runtime (UnityScript.Lang): the dynamic Array that the scripts in
+// src/ call.
 using System.Collections.Generic;
 
 namespace UnityScript.Lang
@@ -35,14 +35,6 @@ namespace UnityScript.Lang
 		public void RemoveAt(int index)
 		{
 			items.RemoveAt(index);
-		}
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array a)
-		{
-			return a.Length;
 		}
 	}
 }
