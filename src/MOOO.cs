@@ -25,7 +25,6 @@ public class MOOO : MonoBehaviour
 	/// </summary>
 	public virtual void  OnGUI ()
 	{
-		bool s = true;
 		// Scaling vars.
 		GUI.skin = thumb;
 		
@@ -40,7 +39,7 @@ public class MOOO : MonoBehaviour
 		
 		// FIRST BOX
 		
-		if(moo.enabled == s)
+		if(moo.enabled)
 		GUI.Box (new Rect(345,530,1200, 300), "More guns and modes coming soon!");
 		else GUI.Box (new Rect(345,530,1200, 300), " ");
 	}

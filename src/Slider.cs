@@ -17,15 +17,13 @@ public class Slider : MonoBehaviour
 	public virtual void OnGUI ()
 	{
 		// Scaling vars.
-		bool s = true;
-		
 		float width = Screen.width / native_width;
 		float height = Screen.height / native_height;
 		Vector3 vector;
 		
 		vector = new Vector3 (0,0,0);
 		GUI.matrix = Matrix4x4.TRS(vector, Quaternion.identity, new Vector3(width, height, 1));
-		if(settings.enabled == s)
+		if(settings.enabled)
 		{
 		// Use custom skin for Custom Slider type.
 		GUI.skin = thumb;

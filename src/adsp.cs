@@ -33,10 +33,9 @@ public class adsp : UnityEngine.MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool expected = true;
         // kiek is the value read before the write, so every fourth start shows one ad. Clearing
         // jes stops OnGUI from repeating it.
-        if (this.kiek == 3 && this.jes == expected)
+        if (this.kiek == 3 && this.jes)
         {
             AdBuddizBinding.ShowAd();
             this.jes = false;

@@ -33,10 +33,9 @@ public class adsr : UnityEngine.MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool expected = true;
         // kiek is the value read before the write, so every third start shows one ad. Clearing jes
         // stops OnGUI from repeating it.
-        if (this.kiek == 2 && this.jes == expected)
+        if (this.kiek == 2 && this.jes)
         {
             AdBuddizBinding.ShowAd();
             this.jes = false;

@@ -33,10 +33,9 @@ public class adss : UnityEngine.MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool expected = true;
         // The check is for 2 inside a four-value cycle, so one ad shows on every fourth start.
         // Clearing jes stops repeats.
-        if (this.kiek == 2 && this.jes == expected)
+        if (this.kiek == 2 && this.jes)
         {
             AdBuddizBinding.ShowAd();
             this.jes = false;

@@ -28,17 +28,15 @@ public class clkiti : MonoBehaviour
 	public virtual void  Update ()
 	{
 		
-		bool s = true;
-		
-		if(aktive == s && health > 0)
+		if(aktive && health > 0)
 		{
 			renderer.material = pirmas;
-			if (dar == s) myTimer += Time.deltaTime;
+			if (dar) myTimer += Time.deltaTime;
 		}
 		
 		// When health runs out, the survival time is added to pistolcontroller.Counter and jo is
 		// set. The component then destroys itself so the time is added only once.
-		if(health <= 0 && aktive == s)
+		if(health <= 0 && aktive)
 		{
 			dar = false;
 			renderer.material = antras;
@@ -59,9 +57,8 @@ public class clkiti : MonoBehaviour
 	/// </summary>
 	public virtual void  ApplyDammage (int TheDammage)
 	{
-		bool s = true;
 		
-		if(aktive == s)
+		if(aktive)
 		health -= TheDammage;
 	}
 }

@@ -33,7 +33,6 @@ public class firsttimeRPG : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        bool expected = true;
         if (this.first == 0)
         {
             bool hit;
@@ -52,7 +51,7 @@ public class firsttimeRPG : UnityEngine.MonoBehaviour
             }
             // With s set, the key is reset to 0 each frame, so the instructions return on every
             // load.
-            if (this.s == expected)
+            if (this.s)
             {
                 UnityEngine.PlayerPrefs.SetInt("firstrpg", 0);
             }

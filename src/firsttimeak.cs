@@ -34,7 +34,6 @@ public class firsttimeak : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        bool expected = true;
         if (this.first == 0)
         {
             bool hit;
@@ -53,7 +52,7 @@ public class firsttimeak : UnityEngine.MonoBehaviour
             }
             // With s set, the key is reset to 0 each frame, so the instructions return on every
             // load.
-            if (this.s == expected)
+            if (this.s)
             {
                 UnityEngine.PlayerPrefs.SetInt("firstak", 0);
             }

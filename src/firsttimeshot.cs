@@ -33,7 +33,6 @@ public class firsttimeshot : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        bool expected = true;
         bool hit;
         UnityEngine.Touch[] touches = UnityEngine.Input.touches;
         for (int i = 0, count = touches.Length; i < count; ++i)
@@ -49,7 +48,7 @@ public class firsttimeshot : UnityEngine.MonoBehaviour
             }
         }
         // This is not gated on first, so with s set the key is reset every frame on every run.
-        if (this.s == expected)
+        if (this.s)
         {
             UnityEngine.PlayerPrefs.SetInt("firstshot", 0);
         }

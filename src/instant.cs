@@ -15,16 +15,14 @@ public class instant : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        bool expected = true;
         // laukti arms one shot, and the next Update fires it once and then disarms.
-        if (this.aktive == expected)
+        if (this.aktive)
         {
-            if (this.aktive1 == expected)
+            if (this.aktive1)
             {
                 this.audio.Play();
             }
-            UnityEngine.Rigidbody clone = null;
-            clone = (UnityEngine.Rigidbody)UnityEngine.Object.Instantiate(this.projectile, this.transform.position, this.transform.rotation);
+            UnityEngine.Rigidbody clone = (UnityEngine.Rigidbody)UnityEngine.Object.Instantiate(this.projectile, this.transform.position, this.transform.rotation);
             clone.velocity = this.transform.TransformDirection(UnityEngine.Vector3.forward * this.some);
             this.aktive = false;
         }

@@ -65,8 +65,7 @@ public class isjungimas : MonoBehaviour
     /// hit again.
     /// </summary>
     public virtual void ApplyDammage (int TheDammage){
-        var a= true;
-        if(collider.enabled==a)
+        if(collider.enabled)
                 health -= TheDammage;
         Debug.Log("palietimas hahahaha");
     }

@@ -58,8 +58,7 @@ public class misjungimas : MonoBehaviour
     /// Hits are ignored while the collider is disabled, that is, while the target is down.
     /// </summary>
     public virtual void ApplyDammage (int TheDammage){
-        var a= true;
-        if(collider.enabled==a)
+        if(collider.enabled)
                 health -= TheDammage;
         Debug.Log("palietimas hahahaha");
     }

@@ -87,12 +87,11 @@ public class naujasregas : MonoBehaviour
     /// countdown. It needs a prior laukimas1 pick, or objektas1 is null.
     /// </summary>
     public virtual void zadink1 (){
-        var a= true;
         if((animacija)objektas1.GetComponent(typeof(animacija))!=null)
         {
                 ((animacija)objektas1.GetComponent(typeof(animacija))).manga();
                 ((animacija)objektas1.GetComponent(typeof(animacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
 
         }
@@ -100,7 +99,7 @@ public class naujasregas : MonoBehaviour
         {
                 ((manimacija)objektas1.GetComponent(typeof(manimacija))).manga();
                 ((manimacija)objektas1.GetComponent(typeof(manimacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
         }
     }
@@ -109,12 +108,11 @@ public class naujasregas : MonoBehaviour
     /// Same as zadink1, for the group tagged "2".
     /// </summary>
     public virtual void zadink2 (){
-        var a= true;
         if((animacija)objektas2.GetComponent(typeof(animacija))!=null)
         {
                 ((animacija)objektas2.GetComponent(typeof(animacija))).manga();
                 ((animacija)objektas2.GetComponent(typeof(animacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
 
         }
@@ -122,7 +120,7 @@ public class naujasregas : MonoBehaviour
         {
                 ((manimacija)objektas2.GetComponent(typeof(manimacija))).manga();
                 ((manimacija)objektas2.GetComponent(typeof(manimacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
         }
     }
@@ -131,12 +129,11 @@ public class naujasregas : MonoBehaviour
     /// Same as zadink1, for the group tagged "3".
     /// </summary>
     public virtual void zadink3 (){
-        var a= true;
         if((animacija)objektas3.GetComponent(typeof(animacija))!=null)
         {
                 ((animacija)objektas3.GetComponent(typeof(animacija))).manga();
                 ((animacija)objektas3.GetComponent(typeof(animacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
 
         }
@@ -144,7 +141,7 @@ public class naujasregas : MonoBehaviour
         {
                 ((manimacija)objektas3.GetComponent(typeof(manimacija))).manga();
                 ((manimacija)objektas3.GetComponent(typeof(manimacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
         }
     }
@@ -153,12 +150,11 @@ public class naujasregas : MonoBehaviour
     /// Same as zadink1, for the group tagged "5".
     /// </summary>
     public virtual void zadink5 (){
-        var a= true;
         if((animacija)objektas5.GetComponent(typeof(animacija))!=null)
         {
                 ((animacija)objektas5.GetComponent(typeof(animacija))).manga();
                 ((animacija)objektas5.GetComponent(typeof(animacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
 
         }
@@ -166,7 +162,7 @@ public class naujasregas : MonoBehaviour
         {
                 ((manimacija)objektas5.GetComponent(typeof(manimacija))).manga();
                 ((manimacija)objektas5.GetComponent(typeof(manimacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
         }
     }
@@ -175,12 +171,11 @@ public class naujasregas : MonoBehaviour
     /// Same as zadink1, for the group tagged "6".
     /// </summary>
     public virtual void zadink6 (){
-        var a= true;
         if((animacija)objektas6.GetComponent(typeof(animacija))!=null)
         {
                 ((animacija)objektas6.GetComponent(typeof(animacija))).manga();
                 ((animacija)objektas6.GetComponent(typeof(animacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
 
         }
@@ -188,7 +183,7 @@ public class naujasregas : MonoBehaviour
         {
                 ((manimacija)objektas6.GetComponent(typeof(manimacija))).manga();
                 ((manimacija)objektas6.GetComponent(typeof(manimacija))).padaryk();
-                if(aktive==a)
+                if(aktive)
                 audio.Play();
         }
     }

@@ -38,7 +38,6 @@ public class newshoot : MonoBehaviour
     }
 
     public virtual void Update (){
-        var haf = true;
         RaycastHit a;
 
         a = new RaycastHit();
@@ -49,7 +48,7 @@ public class newshoot : MonoBehaviour
 
         // Setting or from outside fires one shot automatically, and only while not cooling down.
         // It is cleared so it fires only once.
-        if(or==haf && noter==haf)
+        if(or && noter)
         {
             target = a.point;
             partscr.particle();
@@ -79,7 +78,7 @@ public class newshoot : MonoBehaviour
             if(z[y].phase == TouchPhase.Began)
             {
                 // The noter flag blocks new shots during the one-second cooldown in waiter.
-                if(x && noter==haf)
+                if(x && noter)
                 {
                     partscr.particle();
                     bulletTexscript.jau();

@@ -60,8 +60,7 @@ public class pistolcontroller : MonoBehaviour
     /// is handled only once.
     /// </summary>
     public virtual void Update (){
-        var a = true;
-        if(jo==a)
+        if(jo)
         {
             kinetic();
             jo=false;
