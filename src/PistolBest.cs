@@ -35,7 +35,7 @@ public class PistolBest : MonoBehaviour
 		// Read every frame so the box follows values saved elsewhere; a stored zero is replaced by
 		// 60.
 		shigh = PlayerPrefs.GetFloat("PistolHigh");
-		if(shigh ==0 || shigh == 0) PlayerPrefs.SetFloat("PistolHigh",60);		
+		if(shigh == 0) PlayerPrefs.SetFloat("PistolHigh",60);		
 		PlayerPrefs.SetInt("savedFirstRun",firstrun);
 		// A best time of 6 seconds or less stores aks as 1.
 		if(!(shigh > 6)) PlayerPrefs.SetInt("aks",1);

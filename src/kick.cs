@@ -16,8 +16,6 @@ public class kick : MonoBehaviour
     /// holding a finger down does not retrigger.
     /// </summary>
     public virtual void Update (){
-        Touch ua;
-
         bool a;
 
         int s;
@@ -42,7 +40,6 @@ public class kick : MonoBehaviour
                     audio.Play();
                     // The button is disabled after one kick; it must be re-enabled elsewhere.
                     fireButton.enabled = false;
-                    ;
                 }
                     }
             }

@@ -41,7 +41,6 @@ public class kick1 : MonoBehaviour
         if(PlayerPrefs.GetInt("Audio") == 9001)        
             StartCoroutine(sounder());
         fireButton.enabled = false;
-        ;
     }
 
         public virtual void Main(){}

@@ -42,10 +42,6 @@ public class newshoot : MonoBehaviour
 
         a = new RaycastHit();
 
-        var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
-
-        object a2 = null;
-
         // Setting or from outside fires one shot automatically, and only while not cooling down.
         // It is cleared so it fires only once.
         if(or && noter)
@@ -58,8 +54,6 @@ public class newshoot : MonoBehaviour
             StartCoroutine(waiter());
             or = false;
         }
-
-        Touch ua;
 
         bool x;
 
@@ -85,7 +79,6 @@ public class newshoot : MonoBehaviour
                     StartCoroutine(partan.dink());
                     panime.pla();
                     fireButton.enabled = false;
-                    ;
                     StartCoroutine(waiter());
                 }
                 }

@@ -27,8 +27,6 @@ public class pistolan : MonoBehaviour
         // was touched.
         var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        Touch ua;
-
         bool x;
 
         int y;

@@ -28,10 +28,6 @@ public class pistolshoot : MonoBehaviour
 
         var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        object a2 = null;
-
-        Touch ua;
-
         bool x;
 
         int y;
@@ -53,13 +49,11 @@ public class pistolshoot : MonoBehaviour
                     // A target hit that has a Rigidbody is pushed by force applied at the hit point.
                     if(Physics.Raycast(a1, out a, 100))
                 {
-                    a2 = a.point + (Vector3.up*0.05f);
                     if(a.rigidbody) a.rigidbody.AddForceAtPosition(transform.forward*force, a.point);
                     partan.particle();
                     a.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                     // One shot per press; the button stays disabled until something re-enables it.
                     fireButton.enabled = false;
-                    ;
                 }
                 }
                     }

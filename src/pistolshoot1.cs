@@ -33,8 +33,6 @@ public class pistolshoot1 : MonoBehaviour
 
         var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        Touch ua;
-
         bool x;
 
         int y;

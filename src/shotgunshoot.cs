@@ -63,8 +63,6 @@ public class shotgunshoot : MonoBehaviour {
 				// damage is applied once per shot however many pellets would hit.
 				if (Physics.Raycast(ray, out hit, 100) || Physics.Raycast(ray1, out hit, 100) || Physics.Raycast(ray2, out hit, 	100) || Physics.Raycast(ray3, out hit, 	100) || Physics.Raycast(ray4, out hit, 100)) {
 				
-					var hitpoint = hit.point + Vector3.up * 0.05f;
-					
 					 hit.transform.SendMessage ("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                 	
 					fireButton.enabled = false;
