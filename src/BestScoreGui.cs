@@ -37,9 +37,9 @@ public class BestScoreGui : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = thumb;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float scaleX = Screen.width / native_width;
+		float scaleY = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		GUI.Box(new Rect(180f, 550f, 750f, 150f), new GUIContent(RuntimeServices.op_Addition("BEST: ", highscore)));
 	}
 

@@ -33,9 +33,9 @@ public class ScoreGui : MonoBehaviour
 	{
 		GUI.skin = thumb;
 		// At 1280×720 both factors are 0.667; unequal factors stretch the layout.
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float scaleX = Screen.width / native_width;
+		float scaleY = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		GUI.Box(new Rect(0f, 70f, 800f, 150f), new GUIContent(RuntimeServices.op_Addition("SCORE: ", scorerer)));
 		guiText.text = RuntimeServices.op_Addition("SCORE: ", scorerer);
 	}

@@ -16,23 +16,23 @@ public class kick : MonoBehaviour
     /// holding a finger down does not retrigger.
     /// </summary>
     public virtual void Update (){
-        bool a;
+        bool tap;
 
-        int s;
+        int i;
 
-        Touch[] w;
+        Touch[] touches;
 
-        s = 0;
+        i = 0;
 
-        w = Input.touches;
+        touches = Input.touches;
 
-        for(int x = w.Length; s < x; s++)
+        for(int count = touches.Length; i < count; i++)
         {
-            a=fireButton.HitTest(w[s].position);
+            tap=fireButton.HitTest(touches[i].position);
 
-            if(w[s].phase == TouchPhase.Began)
+            if(touches[i].phase == TouchPhase.Began)
             {
-                if(a)
+                if(tap)
                 {
                     animation.Play("kick");
                     // Sound plays only when the saved Audio setting equals 9001.

@@ -46,11 +46,11 @@ public class mskait : MonoBehaviour
     public virtual void Update (){
         // The score is the sum of both target types' static hit counters.
         latestScore = (isjungimas.Counter + misjungimas.Counter);
-        TextMesh a;
+        TextMesh textMesh;
 
-        a = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
+        textMesh = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
 
-        a.text=s.ToString();
+        textMesh.text=s.ToString();
         
         latestScore123();
         // The later check wins. For example, s=2 passes both tests, so the target ends red; s=3 or

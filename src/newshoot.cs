@@ -38,15 +38,15 @@ public class newshoot : MonoBehaviour
     }
 
     public virtual void Update (){
-        RaycastHit a;
+        RaycastHit hit;
 
-        a = new RaycastHit();
+        hit = new RaycastHit();
 
         // Setting or from outside fires one shot automatically, and only while not cooling down.
         // It is cleared so it fires only once.
         if(or && noter)
         {
-            target = a.point;
+            target = hit.point;
             partscr.particle();
             panime.pla();
             bulletTexscript.jau();
@@ -55,24 +55,24 @@ public class newshoot : MonoBehaviour
             or = false;
         }
 
-        bool x;
+        bool tap;
 
-        int y;
+        int i;
 
-        Touch[] z;
+        Touch[] touches;
 
-        y = 0;
+        i = 0;
 
-        z = Input.touches;
+        touches = Input.touches;
 
-        for(int an = z.Length; y < an; y++)
+        for(int count = touches.Length; i < count; i++)
         {
-            x=fireButton.HitTest(z[y].position);
+            tap=fireButton.HitTest(touches[i].position);
 
-            if(z[y].phase == TouchPhase.Began)
+            if(touches[i].phase == TouchPhase.Began)
             {
                 // The noter flag blocks new shots during the one-second cooldown in waiter.
-                if(x && noter)
+                if(tap && noter)
                 {
                     partscr.particle();
                     bulletTexscript.jau();

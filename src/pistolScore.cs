@@ -33,17 +33,17 @@ public class pistolScore : MonoBehaviour
 
     public virtual void OnGUI (){
         GUI.skin = thumb;
-        float a;
-        float s;
+        float scaleX;
+        float scaleY;
 
         // The GUI is laid out for 1920x1080 and scaled per axis. For example, a 960x540 screen
         // gives a factor of 0.5 on both.
-        a = Screen.width / native_width;
+        scaleX = Screen.width / native_width;
 
-        s = Screen.height / native_height;
+        scaleY = Screen.height / native_height;
 
-        GUI.matrix = Matrix4x4.TRS((new Vector3(0, 0, 0)), Quaternion.identity, (new Vector3(a, s, 1)));
-        GUI.Box(new Rect(180,380,1000,150), new GUIContent(("SCORE: " + latescore + "s")));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(scaleX, scaleY, 1));
+        GUI.Box(new Rect(180,380,1000,150), new GUIContent("SCORE: " + latescore + "s"));
     }
 
         public virtual void Main(){}

@@ -19,39 +19,39 @@ public class pistolan : MonoBehaviour
     }
 
     public virtual void Update (){
-        RaycastHit a;
+        RaycastHit hit;
 
-        a = new RaycastHit();
+        hit = new RaycastHit();
 
         // The ray goes through the screen centre, so hits depend on aim, not on where the button
         // was touched.
-        var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
+        var ray= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        bool x;
+        bool tap;
 
-        int y;
+        int i;
 
-        Touch[] z;
+        Touch[] touches;
 
-        y = 0;
+        i = 0;
 
-        z = Input.touches;
+        touches = Input.touches;
 
-        for(int an = z.Length; y < an; y++)
+        for(int count = touches.Length; i < count; i++)
         {
-            x=fireButton.HitTest(z[y].position);
+            tap=fireButton.HitTest(touches[i].position);
 
-            if(z[y].phase == TouchPhase.Began)
+            if(touches[i].phase == TouchPhase.Began)
             {
-                if(x)
+                if(tap)
                 {
                     if(PlayerPrefs.GetInt("Audio") == 9001)    
                         audio.Play();
                     partan.particle();
                     animation.Play();    
                     // Rays reach 100 units. Targets without ApplyDammage ignore the message.
-                    if(Physics.Raycast(a1, out a, 100))
-                        a.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
+                    if(Physics.Raycast(ray, out hit, 100))
+                        hit.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                 }
                     }
             }

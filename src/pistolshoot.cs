@@ -22,36 +22,36 @@ public class pistolshoot : MonoBehaviour
     }
 
     public virtual void Update (){
-        RaycastHit a;
+        RaycastHit hit;
 
-        a = new RaycastHit();
+        hit = new RaycastHit();
 
-        var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
+        var ray= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        bool x;
+        bool tap;
 
-        int y;
+        int i;
 
-        Touch[] z;
+        Touch[] touches;
 
-        y = 0;
+        i = 0;
 
-        z = Input.touches;
+        touches = Input.touches;
 
-        for(int an = z.Length; y < an; y++)
+        for(int count = touches.Length; i < count; i++)
         {
-            x=fireButton.HitTest(z[y].position);
+            tap=fireButton.HitTest(touches[i].position);
 
-            if(z[y].phase == TouchPhase.Began)
+            if(touches[i].phase == TouchPhase.Began)
             {
-                if(x)
+                if(tap)
                 {
                     // A target hit that has a Rigidbody is pushed by force applied at the hit point.
-                    if(Physics.Raycast(a1, out a, 100))
+                    if(Physics.Raycast(ray, out hit, 100))
                 {
-                    if(a.rigidbody) a.rigidbody.AddForceAtPosition(transform.forward*force, a.point);
+                    if(hit.rigidbody) hit.rigidbody.AddForceAtPosition(transform.forward*force, hit.point);
                     partan.particle();
-                    a.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
+                    hit.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                     // One shot per press; the button stays disabled until something re-enables it.
                     fireButton.enabled = false;
                 }

@@ -27,34 +27,34 @@ public class pistolshoot1 : MonoBehaviour
     /// first collider within 100 units.
     /// </summary>
     public virtual void Update (){
-        RaycastHit a;
+        RaycastHit hit;
 
-        a = new RaycastHit();
+        hit = new RaycastHit();
 
-        var a1= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
+        var ray= Camera.main.ScreenPointToRay(new Vector3(Screen.width * 0.5f , Screen.height * 0.5f ,0));
 
-        bool x;
+        bool tap;
 
-        int y;
+        int i;
 
-        Touch[] z;
+        Touch[] touches;
 
-        y = 0;
+        i = 0;
 
-        z = Input.touches;
+        touches = Input.touches;
 
-        for(int an = z.Length; y < an; y++)
+        for(int count = touches.Length; i < count; i++)
         {
-            x=fireButton.HitTest(z[y].position);
+            tap=fireButton.HitTest(touches[i].position);
 
-            if(z[y].phase == TouchPhase.Began)
+            if(touches[i].phase == TouchPhase.Began)
             {
-                if(x)
+                if(tap)
                 {
                     Debug.Log("ASD0");
-                    if(Physics.Raycast(a1, out a, 100))
+                    if(Physics.Raycast(ray, out hit, 100))
                 {
-                    a.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
+                    hit.transform.SendMessage("ApplyDammage", TheDammage, SendMessageOptions.DontRequireReceiver);
                     // The button is disabled only when the ray hits something, so a miss leaves it
                     // usable.
                     fireButton.enabled = false;
