@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -40,7 +39,7 @@ public class BestScoreGui : MonoBehaviour
 		float scaleX = Screen.width / native_width;
 		float scaleY = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
-		GUI.Box(new Rect(180f, 550f, 750f, 150f), new GUIContent(RuntimeServices.op_Addition("BEST: ", highscore)));
+		GUI.Box(new Rect(180f, 550f, 750f, 150f), new GUIContent("BEST: " + highscore));
 	}
 
 	public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -36,8 +35,8 @@ public class ScoreGui : MonoBehaviour
 		float scaleX = Screen.width / native_width;
 		float scaleY = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
-		GUI.Box(new Rect(0f, 70f, 800f, 150f), new GUIContent(RuntimeServices.op_Addition("SCORE: ", scorerer)));
-		guiText.text = RuntimeServices.op_Addition("SCORE: ", scorerer);
+		GUI.Box(new Rect(0f, 70f, 800f, 150f), new GUIContent("SCORE: " + scorerer));
+		guiText.text = "SCORE: " + scorerer;
 	}
 
 	public virtual void Main()

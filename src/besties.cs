@@ -31,7 +31,7 @@ public class besties : UnityEngine.MonoBehaviour
         float scaleY = (UnityEngine.Screen.height / this.native_height);
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(scaleX, scaleY, 1f));
         // Joins the label and the integer, for example "BEST: 20".
-        UnityEngine.GUI.Box(new UnityEngine.Rect(180f, 550f, 750f, 150f), new UnityEngine.GUIContent(Boo.Lang.Runtime.RuntimeServices.op_Addition("BEST: ", this.highscore)));
+        UnityEngine.GUI.Box(new UnityEngine.Rect(180f, 550f, 750f, 150f), new UnityEngine.GUIContent("BEST: " + this.highscore));
     }
     public virtual void Main()
     {
