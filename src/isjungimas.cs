@@ -27,7 +27,7 @@ public class isjungimas : MonoBehaviour
     /// References are resolved in Awake so that they exist before any other script's Start calls
     /// into this target.
     /// </summary>
-    public virtual new void Awake (){
+    public virtual void Awake (){
         poi = (animacija)qq.GetComponent(typeof(animacija));
         lkj = (skait)CS1.GetComponent(typeof(skait));
     }

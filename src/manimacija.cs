@@ -14,7 +14,7 @@ public class manimacija : MonoBehaviour
     /// <summary>
     /// Resolved in Awake so that the spawner can call padaryk in the same frame a target is chosen.
     /// </summary>
-    public virtual new void Awake (){
+    public virtual void Awake (){
         go1an = (misjungimas)GO1.GetComponent(typeof(misjungimas));
         go2an = (mskait)GO2.GetComponent(typeof(mskait));
     }

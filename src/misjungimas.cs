@@ -22,7 +22,7 @@ public class misjungimas : MonoBehaviour
     {
         Counter = 0;
     }
-    public virtual new void Awake (){
+    public virtual void Awake (){
         play = (manimacija)qq.GetComponent(typeof(manimacija));
         cs1an = (mskait)CS1.GetComponent(typeof(mskait));
     }

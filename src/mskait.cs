@@ -29,7 +29,7 @@ public class mskait : MonoBehaviour
         hiScore = 0;
         latestScore = 0;
     }
-    public virtual new void Awake (){
+    public virtual void Awake (){
         qwe = (misjungimas)obf.GetComponent(typeof(misjungimas));
     }
 

@@ -30,7 +30,7 @@ public class newshoot : MonoBehaviour
     /// <summary>
     /// All four linked objects must carry the named components, or the casts yield null.
     /// </summary>
-    public virtual new void Awake (){
+    public virtual void Awake (){
         partan= (appp)part.GetComponent(typeof(appp));
         bulletTexscript= (instatn)bulletTex.GetComponent(typeof(instatn));
         partscr= (n)parti.GetComponent(typeof(n));

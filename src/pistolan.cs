@@ -14,7 +14,7 @@ public class pistolan : MonoBehaviour
     {
         TheDammage = 100;
     }
-    public virtual new void Awake (){
+    public virtual void Awake (){
         partan= (n)part.GetComponent(typeof(n));
     }
 

@@ -17,7 +17,7 @@ public class pistolshoot : MonoBehaviour
         TheDammage = 100;
         force = 50;
     }
-    public virtual new void Awake (){
+    public virtual void Awake (){
         partan= (n)part.GetComponent(typeof(n));
     }
 
