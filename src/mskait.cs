@@ -52,7 +52,7 @@ public class mskait : MonoBehaviour
 
         textMesh.text=s.ToString();
         
-        latestScore123();
+        saveScores();
         // The later check wins. For example, s=2 passes both tests, so the target ends red; s=3 or
         // 4 gives yellow.
         if(s <= 4)
@@ -90,7 +90,7 @@ public class mskait : MonoBehaviour
     /// At s == 0, this adds the round's hits to the stored coins (casher) and saves Latest. Highest
     /// is overwritten only when it is beaten.
     /// </summary>
-    public virtual void latestScore123 (){
+    public virtual void saveScores (){
         if(s == 0)
         {
             scorerer = isjungimas.Counter + misjungimas.Counter;

@@ -35,7 +35,7 @@ public static int hiScore;
 		var guiText = gameObject.GetComponent(typeof(TextMesh)) as TextMesh;
 	guiText.text = s.ToString();
 	
-		latestScore123();
+		saveScores();
 		
 		// At s of 2 or less both colour calls run every frame, with changeColor2 after
 		// changeColor3.
@@ -76,7 +76,7 @@ public static int hiScore;
 		increase = 0;
 				
 	}
-	void latestScore123() {
+	void saveScores() {
 		// Scores are saved every frame while s equals 1, so the second before the end is what gets
 		// stored.
 		if (s == 1) {
